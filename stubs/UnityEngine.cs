@@ -34,12 +34,12 @@ public class GameObject : Component
         return component;
     }
 
-    // Calls the method, private ones too, on each component.
+    // Calls the method on each component; the scripts' messages are all private.
     public void SendMessage(string methodName, params object[] values)
     {
         foreach (Component component in components)
         {
-            component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, values);
+            component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(component, values);
         }
     }
 }
